@@ -1,0 +1,7 @@
+[System.Serializable]
+public class Achievement
+{
+	public int currLevel;
+
+	public int currValue;
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class AchievementsManager : MonoBehaviour
+{
+	public static AchievementsManager Instance;
+
+	public Achievement[] achievements;
+
+	public bool[] unlockedAchievements;
+
+	public bool[] achievementsFinished;
+
+	void Start()
+	{
+		Instance = this;
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class CatLevels : MonoBehaviour
+{
+	public static CatLevels Instance;
+
+	public int catLevel;
+
+	void Start()
+	{
+		Instance = this;
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class NativeShare : MonoBehaviour
+{
+	public bool attachLinkToWebsite = true;
+}

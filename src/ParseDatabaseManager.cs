@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ParseDatabaseManager : MonoBehaviour
+{
+	public bool beckendEnabled = true;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class RateUs : MonoBehaviour
+{
+	public bool displayRateUsPanel = true;
+}
