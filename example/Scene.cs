@@ -1,4 +1,5 @@
-// Unity's part: builds the game's scene with made-up Inspector values, then loads the saved progress.
+// Unity's part: builds the game's scene with made-up Inspector values, loads the saved progress, then runs
+// the first frame's Start calls.
 using System.Linq;
 using UnityEngine;
 using PlayerPrefs = PreviewLabs.PlayerPrefs;
@@ -41,6 +42,7 @@ public static class Scene
 		PlayerPrefsSaver playerPrefsSaver = scene.AddComponent<PlayerPrefsSaver>();
 		// No saved game yet: the first launch after install.
 		playerPrefsSaver.Load(!PlayerPrefs.HasKey("GameManager.Instance.Food"));
+		scene.SendMessage("Start");
 		return playerPrefsSaver;
 	}
 

@@ -10,7 +10,7 @@ public class AchievementsManager : MonoBehaviour
 
 	public bool[] achievementsFinished;
 
-	void Start()
+	void Awake()
 	{
 		Instance = this;
 	}

@@ -6,7 +6,7 @@ public class CatLevels : MonoBehaviour
 
 	public int catLevel;
 
-	void Start()
+	void Awake()
 	{
 		Instance = this;
 	}

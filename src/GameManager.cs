@@ -15,7 +15,7 @@ public class GameManager : MonoBehaviour
 
 	public List<Zone> zones = new List<Zone>();
 
-	void Start()
+	void Awake()
 	{
 		Instance = this;
 	}

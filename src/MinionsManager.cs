@@ -7,7 +7,7 @@ public class MinionsManager : MonoBehaviour
 
 	public List<GameObject> minions = new List<GameObject>();
 
-	void Start()
+	void Awake()
 	{
 		Instance = this;
 	}

@@ -161,7 +161,7 @@ public class PlayerPrefsSaver : MonoBehaviour {
             float[] _walkingSpeedCurrGemsPrice = PlayerPrefsX.GetFloatArray("walkingSpeedCurrGemsPrice");
             int[] _walkingSpeedUpgradesCount = PlayerPrefsX.GetIntArray("walkingSpeedUpgradesCount");
             int[] _walkingSpeedCurrLevel = PlayerPrefsX.GetIntArray("walkingSpeedCurrLevel");
-            for (int i = 0; i < GameManager.Instance.zones.Count; i++) {
+            for (int i = 0; i < GameManager.Instance.zones.Count && i < _zonesUpgradesIndex.Length; i++) {
                 GameManager.Instance.zones[i].upgradeIndex = _zonesUpgradesIndex[i];
                 GameManager.Instance.zones[i].currPrice = _zonesCurrPrice[i];
                 GameManager.Instance.zones[i].minionsInZone = _minionsInZone[i];
@@ -202,11 +202,11 @@ public class PlayerPrefsSaver : MonoBehaviour {
             AchievementsManager.Instance.achievements[4].currLevel = PlayerPrefs.GetInt("tapOnHouseCurrLevel");
             AchievementsManager.Instance.achievements[4].currValue = PlayerPrefs.GetInt("tapOnHouseCurrValue");
             bool[] _unlockedAchievements = PlayerPrefsX.GetBoolArray("unlockedAchievements");
-            for (int i = 0; i < AchievementsManager.Instance.unlockedAchievements.Length; i++) {
+            for (int i = 0; i < AchievementsManager.Instance.unlockedAchievements.Length && i < _unlockedAchievements.Length; i++) {
                 AchievementsManager.Instance.unlockedAchievements[i] = _unlockedAchievements[i];
             }
             bool[] _achievementsFinished = PlayerPrefsX.GetBoolArray("achievementsFinished");
-            for (int i = 0; i < AchievementsManager.Instance.achievementsFinished.Length; i++) {
+            for (int i = 0; i < AchievementsManager.Instance.achievementsFinished.Length && i < _achievementsFinished.Length; i++) {
                 AchievementsManager.Instance.achievementsFinished[i] = _achievementsFinished[i];
             }
         }

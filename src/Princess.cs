@@ -8,7 +8,7 @@ public class Princess : MonoBehaviour
 
 	public float startPrice;
 
-	void Start()
+	void Awake()
 	{
 		Instance = this;
 	}

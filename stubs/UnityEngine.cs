@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine.dll), which is not rebuilt here: only what the game's
-// scripts and the example use. AddComponent runs the new component's Awake and Start, as Unity does.
+// scripts and the example use. AddComponent runs the new component's Awake, as Unity does; its Start waits
+// for the first frame, which the example plays with SendMessage("Start").
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 
 namespace UnityEngine
@@ -9,12 +11,22 @@ namespace UnityEngine
 
 	public class GameObject
 	{
+		readonly List<MonoBehaviour> components = new List<MonoBehaviour>();
+
 		public T AddComponent<T>() where T : MonoBehaviour, new()
 		{
 			T component = new T();
+			components.Add(component);
 			Call(component, "Awake");
-			Call(component, "Start");
 			return component;
+		}
+
+		public void SendMessage(string methodName)
+		{
+			foreach (MonoBehaviour component in components)
+			{
+				Call(component, methodName);
+			}
 		}
 
 		static void Call(MonoBehaviour component, string method)

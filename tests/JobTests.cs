@@ -19,10 +19,17 @@ public class JobTests
 	}
 
 	[Fact]
-	public void StartRunsEachStartSoAmazonManagerInstanceIsSet()
+	public void StartSetsEachInstanceBeforeTheLoadAndAmazonManagerInstanceAtTheFirstFrame()
 	{
+		Scene.Start().Save();
+		GameManager.Instance = null;
+		MinionsManager.Instance = null;
+		Princess.Instance = null;
+		CatLevels.Instance = null;
+		AchievementsManager.Instance = null;
 		AmazonManager.Instance = null;
 		Scene.Start();
+		Assert.Equal(100, GameManager.Instance.Food);
 		Assert.NotNull(AmazonManager.Instance);
 	}
 
@@ -88,6 +95,23 @@ public class JobTests
 		Assert.Equal(new[] { 40, 50, 41, 51, 42, 52, 43, 53, 44, 54 }, AchievementsManager.Instance.achievements.SelectMany(a => new[] { a.currLevel, a.currValue }));
 		Assert.Equal(new[] { 9 }, Enumerable.Range(0, 10).Where(i => AchievementsManager.Instance.unlockedAchievements[i]));
 		Assert.Equal(new[] { 8 }, Enumerable.Range(0, 10).Where(i => AchievementsManager.Instance.achievementsFinished[i]));
+	}
+
+	[Fact]
+	public void LoadOfASaveWithFewerZonesAndAchievementFlagsKeepsTheRestAsTheSceneSetsThem()
+	{
+		PlayerPrefsSaver playerPrefsSaver = Scene.Start();
+		GameManager.Instance.zones.RemoveAt(2);
+		GameManager.Instance.zones[1].upgradeIndex = 4;
+		AchievementsManager.Instance.unlockedAchievements = new[] { false, true };
+		AchievementsManager.Instance.achievementsFinished = new[] { true };
+		playerPrefsSaver.Save();
+
+		Scene.Start();
+		Assert.Equal(new[] { 0, 4, 0 }, GameManager.Instance.zones.Select(zone => zone.upgradeIndex));
+		Assert.Equal(1000, GameManager.Instance.zones[2].currPrice);
+		Assert.Equal(new[] { 1 }, Enumerable.Range(0, 10).Where(i => AchievementsManager.Instance.unlockedAchievements[i]));
+		Assert.Equal(new[] { 0 }, Enumerable.Range(0, 10).Where(i => AchievementsManager.Instance.achievementsFinished[i]));
 	}
 
 	[Fact]
