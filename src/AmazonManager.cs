@@ -41,37 +41,27 @@ public class AmazonManager : MonoBehaviour
 
 		if (enable)
 		{
-			string packageName = purchaser.kProductIDPack1.Replace("nomnom.","nomnom.underground.");
-			purchaser.kProductIDPack1 = packageName;
+			purchaser.kProductIDPack1 = purchaser.kProductIDPack1.Replace("nomnom.","nomnom.underground.");
 
-			packageName = purchaser.kProductIDPack2.Replace("nomnom.","nomnom.underground.");
-			purchaser.kProductIDPack2 = packageName;
+			purchaser.kProductIDPack2 = purchaser.kProductIDPack2.Replace("nomnom.","nomnom.underground.");
 
-			packageName = purchaser.kProductIDPack3.Replace("nomnom.","nomnom.underground.");
-			purchaser.kProductIDPack3 = packageName;
+			purchaser.kProductIDPack3 = purchaser.kProductIDPack3.Replace("nomnom.","nomnom.underground.");
 
-			packageName = purchaser.kProductIDPack4.Replace("nomnom.","nomnom.underground.");
-			purchaser.kProductIDPack4 = packageName;
+			purchaser.kProductIDPack4 = purchaser.kProductIDPack4.Replace("nomnom.","nomnom.underground.");
 
-			packageName = purchaser.kProductIDPack5.Replace("nomnom.","nomnom.underground.");
-			purchaser.kProductIDPack5 = packageName;
+			purchaser.kProductIDPack5 = purchaser.kProductIDPack5.Replace("nomnom.","nomnom.underground.");
 		}
 		else
 		{
-			string packageName = purchaser.kProductIDPack1.Replace("nomnom.underground.","nomnom.");
-			purchaser.kProductIDPack1 = packageName;
+			purchaser.kProductIDPack1 = purchaser.kProductIDPack1.Replace("nomnom.underground.","nomnom.");
 
-			packageName = purchaser.kProductIDPack2.Replace("nomnom.underground.","nomnom.");
-			purchaser.kProductIDPack2 = packageName;
+			purchaser.kProductIDPack2 = purchaser.kProductIDPack2.Replace("nomnom.underground.","nomnom.");
 
-			packageName = purchaser.kProductIDPack3.Replace("nomnom.underground.","nomnom.");
-			purchaser.kProductIDPack3 = packageName;
+			purchaser.kProductIDPack3 = purchaser.kProductIDPack3.Replace("nomnom.underground.","nomnom.");
 
-			packageName = purchaser.kProductIDPack4.Replace("nomnom.underground.","nomnom.");
-			purchaser.kProductIDPack4 = packageName;
+			purchaser.kProductIDPack4 = purchaser.kProductIDPack4.Replace("nomnom.underground.","nomnom.");
 
-			packageName = purchaser.kProductIDPack5.Replace("nomnom.underground.","nomnom.");
-			purchaser.kProductIDPack5 = packageName;
+			purchaser.kProductIDPack5 = purchaser.kProductIDPack5.Replace("nomnom.underground.","nomnom.");
 		}
 		Debug.Log("amazon enable: " + amazonEnabled);
 	}
