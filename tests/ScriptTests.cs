@@ -6,9 +6,9 @@ using PlayerPrefs = PreviewLabs.PlayerPrefs;
 // The scripts keep their state in static Instance fields and one prefs store: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class ScriptTests
 {
-	public JobTests()
+	public ScriptTests()
 	{
 		PlayerPrefs.DeleteAll();
 	}
